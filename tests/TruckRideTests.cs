@@ -1,0 +1,77 @@
+using UnityEngine;
+using Xunit;
+
+public class TruckRideTests : SceneTest
+{
+	readonly truck_movement truck;
+	readonly GameObject bg1, music;
+
+	public TruckRideTests()
+	{
+		music = Make("music", 0, 0, typeof(BgSoundScript), typeof(AudioSource));
+		bg1 = Make("bg1");
+		Make("p1", 0, 0, typeof(ParticleSystem));
+		Make("play_button", 0, 0, typeof(AudioSource));
+		Make("truck_sound", 0, 0, typeof(AudioSource));
+		truck = Make("truck").AddComponent<truck_movement>();
+		truck.fan = Make("fan");
+		truck.tyre1 = Make("tyre1");
+		truck.tyre2 = Make("tyre2");
+		truck.tyre3 = Make("tyre3");
+		truck.tyre4 = Make("tyre4");
+		truck.water = Make("water");
+		truck.flower1 = Make("flower1");
+		truck.flower2 = Make("flower2");
+		truck.flower3 = Make("flower3");
+		truck.flower4 = Make("flower4");
+		truck.btn = Make("btn");
+		truck.nextbtn = Make("nextbtn");
+		truck.nextbtn.SetActive(false);
+		Host.Frame();
+	}
+
+	[Fact]
+	public void HoldingDrivesToTheRoadsEndAndOffersNext()
+	{
+		truck.onmousedown();
+		Host.Run(10);
+		Assert.InRange(bg1.transform.localPosition.x, -48f, -30f);
+		Assert.True(truck.btn.activeSelf);
+		Host.Run(20);
+
+		Assert.True(bg1.transform.localPosition.x < -48);
+		Assert.False(truck.btn.activeSelf);
+		Assert.True(truck.nextbtn.activeSelf);
+		Assert.True(GameObject.Find("p1").GetComponent<ParticleSystem>().isPlaying);
+		Assert.True(GameObject.Find("truck_sound").GetComponent<AudioSource>().isPlaying);
+	}
+
+	[Fact]
+	public void LettingGoHaltsTheRoad()
+	{
+		truck.onmousedown();
+		Host.Run(2);
+		truck.onmouseup();
+		float x = bg1.transform.localPosition.x;
+		Host.Run(5);
+
+		Assert.True(x < -5);
+		Assert.Equal(x, bg1.transform.localPosition.x);
+		Assert.False(truck.nextbtn.activeSelf);
+	}
+
+	[Fact]
+	public void NextLoadsLevelThreeWithAnAdAndOnlyTheMusicSurvives()
+	{
+		truck.gotonextscene();
+		Host.Frame();
+
+		Assert.Equal(3, Host.LoadedLevel);
+		Assert.Contains("interstitial", log.ToString());
+		Assert.Same(music, GameObject.Find("music"));
+		Assert.Null(GameObject.Find("truck"));
+		Assert.Null(GameObject.Find("bg1"));
+		Host.Frame();
+		Assert.Same(music, GameObject.Find("music"));
+	}
+}
