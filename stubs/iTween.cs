@@ -33,7 +33,7 @@ public class iTween : MonoBehaviour
 	public static void MoveTo(GameObject target, Hashtable args) => Launch(target, "move", args);
 	public static void ScaleTo(GameObject target, Hashtable args) => Launch(target, "scale", args);
 	public static void RotateTo(GameObject target, Hashtable args) => Launch(target, "rotate", args);
-	/// <summary>Turns by whole turns: an amount of 1 is 360 degrees.</summary>
+	/// <summary>Turns by the degrees given.</summary>
 	public static void RotateBy(GameObject target, Hashtable args) => Launch(target, "rotateby", args);
 	public static void ShakeRotation(GameObject target, Hashtable args) => Launch(target, "shake", args);
 
@@ -116,7 +116,7 @@ public class iTween : MonoBehaviour
 				break;
 			case "rotateby":
 				from = local ? transform.localEulerAngles : transform.eulerAngles;
-				to = from + Axes(args, new Vector3()) * 360;
+				to = from + Axes(args, new Vector3());
 				break;
 			default:
 				from = local ? transform.localEulerAngles : transform.eulerAngles;

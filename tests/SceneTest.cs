@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +15,7 @@ using Xunit;
 public abstract class SceneTest
 {
 	protected readonly StringWriter log = new StringWriter();
+	readonly Dictionary<string, GameObject> scene = new Dictionary<string, GameObject>();
 
 	protected SceneTest()
 	{
@@ -21,13 +24,41 @@ public abstract class SceneTest
 		Console.SetOut(log);
 	}
 
-	protected static GameObject Make(string name, float x = 0, float y = 0, params Type[] parts)
+	protected GameObject Make(string name, float x = 0, float y = 0, params Type[] parts)
 	{
 		GameObject made = new GameObject(name);
+		scene[name] = made;
 		made.transform.localPosition = new Vector3(x, y);
 		foreach (Type part in parts)
 			made.AddComponent(part);
 		return made;
+	}
+
+	/// <summary>Makes objects that each hold one part, e.g. the scene's sounds.</summary>
+	protected void MakeAll(Type part, params string[] names)
+	{
+		foreach (string name in names)
+			Make(name, 0, 0, part);
+	}
+
+	/// <summary>The scene object of that name, inactive ones too.</summary>
+	protected GameObject The(string name) => scene[name];
+
+	/// <summary>Sets each public GameObject field as the scene's inspector would: to the object of its name, made plain if the scene has none.</summary>
+	protected T Wire<T>(T script) where T : MonoBehaviour
+	{
+		foreach (FieldInfo field in typeof(T).GetFields())
+			if (field.FieldType == typeof(GameObject) && field.GetValue(script) == null)
+				field.SetValue(script, scene.TryGetValue(field.Name, out GameObject found) ? found : Make(field.Name));
+		return script;
+	}
+
+	/// <summary>Runs frames until the condition holds, for at most the given seconds.</summary>
+	protected static void RunUntil(Func<bool> condition, float seconds = 30)
+	{
+		for (float t = 0; !condition() && t < seconds; t += 0.02f)
+			Host.Frame();
+		Assert.True(condition());
 	}
 
 	/// <summary>Presses on the piece, drags it in steps to the world point, and lets go.</summary>
