@@ -47,7 +47,7 @@ public abstract class SceneTest
 	/// <summary>Sets each public GameObject field as the scene's inspector would: to the object of its name, made plain if the scene has none.</summary>
 	protected T Wire<T>(T script) where T : MonoBehaviour
 	{
-		foreach (FieldInfo field in typeof(T).GetFields())
+		foreach (FieldInfo field in script.GetType().GetFields())
 			if (field.FieldType == typeof(GameObject) && field.GetValue(script) == null)
 				field.SetValue(script, scene.TryGetValue(field.Name, out GameObject found) ? found : Make(field.Name));
 		return script;
