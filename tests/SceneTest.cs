@@ -53,6 +53,49 @@ public abstract class SceneTest
 		return script;
 	}
 
+	/// <summary>An outline: hidden sprite, collider off until its turn, and the chain's script with its fields wired.</summary>
+	protected GameObject Outline(GameObject made, Type script = null)
+	{
+		made.AddComponent<SpriteRenderer>().enabled = false;
+		made.AddComponent<BoxCollider>().enabled = false;
+		if (script != null)
+			Wire((MonoBehaviour)made.AddComponent(script));
+		return made;
+	}
+
+	protected void Outlines(IEnumerable<string> names, Type script, float y)
+	{
+		int k = 0;
+		foreach (string name in names)
+			Outline(Make(name, -6.5f + k % 10 * 1.4f, y + k++ / 10), script);
+	}
+
+	/// <summary>What the chain before does at its end: the first piece becomes draggable and its outline live.</summary>
+	protected void Offer(string piece, string outline)
+	{
+		The(piece).AddComponent<Drag>();
+		The(outline).GetComponent<BoxCollider>().enabled = true;
+	}
+
+	protected bool Offered(string piece, string outline) => The(piece).activeInHierarchy && The(piece).GetComponent<Drag>() != null && The(outline).GetComponent<BoxCollider>().enabled;
+
+	protected void DropOn(string piece, string outline)
+	{
+		RunUntil(() => Offered(piece, outline));
+		Host.Run(1);
+		DragTo(The(piece), The(outline).transform.position.x, The(outline).transform.position.y);
+	}
+
+	protected void Chain(string[] pieces)
+	{
+		foreach (string piece in pieces)
+		{
+			DropOn(piece, piece + "_copy");
+			Assert.True(The(piece + "_copy").GetComponent<SpriteRenderer>().enabled, piece);
+			Assert.False(The(piece).activeSelf, piece);
+		}
+	}
+
 	/// <summary>Runs frames until the condition holds, for at most the given seconds.</summary>
 	protected static void RunUntil(Func<bool> condition, float seconds = 30)
 	{
