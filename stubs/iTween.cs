@@ -17,7 +17,7 @@ public class iTween : MonoBehaviour
 	string method;
 	Hashtable args;
 	float delay, duration, elapsed;
-	bool running, over;
+	bool running, over, local;
 	Vector3 from, to;
 	Vector3[] path;
 
@@ -98,7 +98,7 @@ public class iTween : MonoBehaviour
 		foreach (iTween other in Of(gameObject))
 			if (other != this && other.running && !other.over && other.Kind == Kind)
 				other.End();
-		bool local = Flag(args, "islocal");
+		local = Flag(args, "islocal");
 		switch (method)
 		{
 			case "move":
@@ -137,15 +137,12 @@ public class iTween : MonoBehaviour
 
 	void Apply(float e, float t)
 	{
-		Vector3 value = from + (to - from) * e;
-		if (path != null)
-			value = Along(e);
+		Vector3 value = path != null ? Along(e) : from + (to - from) * e;
 		if (method == "shake")
 		{
 			Vector3 amount = args["amount"] is Vector3 a ? a : new Vector3();
 			value = from + Vector3.Scale(amount, new Vector3(Jitter(), Jitter(), Jitter())) * (1 - t);
 		}
-		bool local = Flag(args, "islocal");
 		if (method == "move" && local)
 			transform.localPosition = value;
 		else if (method == "move")

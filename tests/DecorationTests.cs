@@ -75,11 +75,7 @@ public class DecorationTests : SceneTest
 	[Fact]
 	public void NextSceneAsksForLevelZeroAndTheUnityAd()
 	{
-		decoration.nextscene();
-		Host.Frame();
-
-		Assert.Equal(0, Host.LoadedLevel);
-		Assert.Contains("Unity ad", log.ToString());
+		NextLoads(decoration.nextscene, 0, "Unity ad");
 	}
 
 	[Fact]

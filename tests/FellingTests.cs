@@ -40,15 +40,6 @@ public class FellingTests : SceneTest
 		DragTo(cutter, x, y);
 	}
 
-	void LoadAllLogs()
-	{
-		foreach (string name in new[] { "log", "log2", "log3", "log4", "log5" })
-		{
-			RunUntil(() => The(name).GetComponent<Drag>() != null && The(name).GetComponent<BoxCollider>().enabled);
-			DragTo(The(name), 2.5f, -0.5f);
-		}
-	}
-
 	[Fact]
 	public void TenCutsInOrderRopeTheLogsAndLayThemOut()
 	{
@@ -107,7 +98,11 @@ public class FellingTests : SceneTest
 	{
 		felling.cut_tree5b();
 		Host.Run(16);
-		LoadAllLogs();
+		foreach (string name in new[] { "log", "log2", "log3", "log4", "log5" })
+		{
+			RunUntil(() => The(name).GetComponent<Drag>() != null && The(name).GetComponent<BoxCollider>().enabled);
+			DragTo(The(name), 2.5f, -0.5f);
+		}
 		Host.Run(4);
 
 		Assert.True(GameManager.Instance.load5);
@@ -121,11 +116,7 @@ public class FellingTests : SceneTest
 	[Fact]
 	public void NextSceneAsksForLevelFourAndAnInterstitial()
 	{
-		felling.gotonextscene();
-		Host.Frame();
-
-		Assert.Equal(4, Host.LoadedLevel);
-		Assert.Contains("interstitial", log.ToString());
+		NextLoads(felling.gotonextscene, 4, "interstitial");
 	}
 
 	[Fact]

@@ -118,5 +118,15 @@ public abstract class SceneTest
 		Host.Frame();
 	}
 
+	/// <summary>The scene's next button: the level is requested at the frame's end and the ad stand-in logs its line.</summary>
+	protected void NextLoads(Action next, int level, string ad)
+	{
+		next();
+		Host.Frame();
+
+		Assert.Equal(level, Host.LoadedLevel);
+		Assert.Contains(ad, log.ToString());
+	}
+
 	protected static void Near(float expected, float actual, float within = 0.05f) => Assert.InRange(actual, expected - within, expected + within);
 }

@@ -63,11 +63,7 @@ public class TruckRideTests : SceneTest
 	[Fact]
 	public void NextLoadsLevelThreeWithAnAdAndOnlyTheMusicSurvives()
 	{
-		truck.gotonextscene();
-		Host.Frame();
-
-		Assert.Equal(3, Host.LoadedLevel);
-		Assert.Contains("interstitial", log.ToString());
+		NextLoads(truck.gotonextscene, 3, "interstitial");
 		Assert.Same(music, GameObject.Find("music"));
 		Assert.Null(GameObject.Find("truck"));
 		Assert.Null(GameObject.Find("bg1"));

@@ -170,11 +170,7 @@ public class WorkshopTests : SceneTest
 	[Fact]
 	public void NextSceneAsksForLevelFiveAndAnInterstitial()
 	{
-		workshop.nextscene();
-		Host.Frame();
-
-		Assert.Equal(5, Host.LoadedLevel);
-		Assert.Contains("interstitial", log.ToString());
+		NextLoads(workshop.nextscene, 5, "interstitial");
 	}
 
 	[Fact]
