@@ -34,12 +34,6 @@ public class truck_movement : MonoBehaviour {
 			// MoveUpdate is re-issued every frame toward x = -49, so releasing the button simply
 			// stops issuing it and the road halts where it is.
 			iTween.MoveUpdate(GameObject.Find("bg1"), iTween.Hash("x", -49f, "time", 5f, "islocal", true, "easetype", iTween.EaseType.linear));
-			// RotateBy is started again on every frame while moving, so each tyre keeps getting
-			// new looping tweens until iTween.Stop clears them.
-			iTween.RotateBy(tyre1, iTween.Hash("z", -40f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
-			iTween.RotateBy(tyre2, iTween.Hash("z", -45f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
-			iTween.RotateBy(tyre3, iTween.Hash("z", -40f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
-			iTween.RotateBy(tyre4, iTween.Hash("z", -40f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
 
 			// The threshold -48 sits just short of the -49 target, because the eased approach
 			// reaches -49 only slowly and might never pass it exactly.
@@ -69,11 +63,20 @@ public class truck_movement : MonoBehaviour {
 		GameManager.Instance.truckstop = false;
 		GameObject.Find("play_button").GetComponent<AudioSource>().Play ();
 		GameObject.Find("truck_sound").GetComponent<AudioSource>().Play ();
+		// The tyres' looping turns start once per press and stop on release or at the road's end.
+		iTween.RotateBy(tyre1, iTween.Hash("z", -40f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
+		iTween.RotateBy(tyre2, iTween.Hash("z", -45f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
+		iTween.RotateBy(tyre3, iTween.Hash("z", -40f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
+		iTween.RotateBy(tyre4, iTween.Hash("z", -40f, "speed", 150f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
 	}
 	public void onmouseup()
 	{
 		GameManager.Instance.truckmove=false;
 		GameManager.Instance.truckstop = true;
+		iTween.Stop(tyre1);
+		iTween.Stop(tyre2);
+		iTween.Stop(tyre3);
+		iTween.Stop(tyre4);
 	}
 
 	public void gotonextscene()

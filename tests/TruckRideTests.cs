@@ -61,6 +61,19 @@ public class TruckRideTests : SceneTest
 	}
 
 	[Fact]
+	public void TheTyresTurnAtTheirSpeedWhileHeldAndStandWhenLetGo()
+	{
+		truck.onmousedown();
+		Host.Run(0.1f);
+		Near(-15f, truck.tyre1.transform.eulerAngles.z, 1);
+		truck.onmouseup();
+		float z = truck.tyre1.transform.eulerAngles.z;
+		Host.Run(1);
+
+		Assert.Equal(z, truck.tyre1.transform.eulerAngles.z);
+	}
+
+	[Fact]
 	public void NextLoadsLevelThreeWithAnAdAndOnlyTheMusicSurvives()
 	{
 		NextLoads(truck.gotonextscene, 3, "interstitial");
