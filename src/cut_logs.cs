@@ -359,7 +359,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       newlog4.GetComponent<SpriteRenderer>().enabled=true;
       // newlog4 reaches its spot at 6.2 + 2.5 = 8.7 s, just before the completion particles at 6.2
       // + 2.9 = 9.1 s.
-      iTween.MoveTo(newlog4, iTween.Hash("x",-3.7,"y",-0.85,"time",2.5,"islocal",true,"easetype",iTween.EaseType.linear));
+      iTween.MoveTo(newlog4, iTween.Hash("x",-3.7,"y",-0.19,"time",2.5,"islocal",true,"easetype",iTween.EaseType.linear));
       yield return new WaitForSeconds(2.9f);
      GameObject.Find("CompltPartical1").GetComponent<ParticleSystem>().Play();
      nextbtn.SetActive(true);

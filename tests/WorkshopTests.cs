@@ -109,6 +109,7 @@ public class WorkshopTests : SceneTest
 
 		Assert.False(The("cutlog1").activeSelf);
 		Assert.True(The("newlog4").GetComponent<SpriteRenderer>().enabled);
+		Assert.True(The("newlog4").transform.localPosition.y > The("newlog3").transform.localPosition.y);
 		Assert.True(The("CompltPartical1").GetComponent<ParticleSystem>().isPlaying);
 		Assert.False(The("hand2").activeSelf);
 		float machine = The("machine").transform.localPosition.x;
