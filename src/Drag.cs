@@ -26,7 +26,8 @@ public class Drag : MonoBehaviour
 		// the same z. If the two ever differ, the offset no longer cancels out and the object
 		// jumps when the drag starts.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-        // The cursor stays hidden for the whole drag and is shown again in OnMouseUp.
+        // The cursor stays hidden for the whole drag and is shown again in OnMouseUp, or in
+        // OnDestroy when a drop removes Drag.
         Cursor.visible = false;
 
         // Handlers run before the start position is saved, so they see the object where it was
@@ -1086,6 +1087,7 @@ public class Drag : MonoBehaviour
 				GameObject.Find("cutter1").GetComponent<AudioSource>().Play();
 				iTween.ShakeRotation(GameObject.Find("cutter"), iTween.Hash("amount",new Vector3(5,5,5),"time",5f,"islocal",true,"easetype",iTween.EaseType.spring));
 				GameObject.Find("cutting_tree").GetComponent<cutting>().cut_tree5b();
+				Destroy (GameObject.Find("cutter").GetComponent<Drag>());
 				GameObject.Find("p10").GetComponent<ParticleSystem>().Play();
 				GameManager.Instance.tree5b=true;
 				gameObject.transform.localPosition=new Vector2(17f,-1.23f);
@@ -2458,6 +2460,14 @@ public class Drag : MonoBehaviour
 		
 		
 	}	
+
+	/// <summary>
+	/// A drop removes Drag during the drag, so OnMouseUp never runs; the cursor comes back here.
+	/// </summary>
+	void OnDestroy()
+	{
+		Cursor.visible = true;
+	}
     
 #region Action handler
 

@@ -24,6 +24,7 @@ public class ShopTests : SceneTest
 		DragTo(tool3, -0.6f, -2f);
 		Host.Run(1);
 
+		Assert.True(Cursor.visible);
 		Assert.True(GameObject.Find("pick").GetComponent<AudioSource>().isPlaying);
 		float[] spots = { tool1.transform.position.x, tool2.transform.position.x, tool3.transform.position.x };
 		Assert.Equal(3, new System.Collections.Generic.HashSet<float>(spots).Count);

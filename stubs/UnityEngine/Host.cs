@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (not Unity's code): the host side that a scene's loader and the
 // player would be. It runs frames (Start, mouse drag, Update, coroutines, collisions, then the
-// frame-end destroys and level load), and presses, moves and releases the mouse at screen points.
+// frame-end destroys with OnDestroy, and level load), and presses, moves and releases the mouse
+// at screen points.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -198,10 +199,13 @@ namespace UnityEngine
 				if (obj.destroyed)
 					continue;
 				obj.destroyed = true;
+				if (obj is MonoBehaviour behaviour)
+					Send(behaviour, "OnDestroy");
 				if (obj is GameObject go)
 				{
 					objects.Remove(go);
 					go.components.ForEach(c => c.destroyed = true);
+					go.components.OfType<MonoBehaviour>().ToList().ForEach(b => Send(b, "OnDestroy"));
 					doomed.AddRange(objects.Where(o => o.transform.parent == go.transform));
 				}
 				else if (obj is Component c)
