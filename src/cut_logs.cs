@@ -20,12 +20,12 @@ public class cut_logs : MonoBehaviour
     /// <summary>
     /// Count of bamboos placed, from 0 to 6. Only 6 is acted on.
     /// </summary>
-    int i;
+    int placed_bamboos;
   /// <summary>
-  /// The frame the saw cuts next, from 1 to 4. After func4 sets it to 5, saw_visible starts no
-  /// func.
+  /// The frame the saw cuts next, from 1 to 4. After cut_frame4 sets it to 5, saw_visible starts
+  /// no cut_frame coroutine.
   /// </summary>
-  int j=1;
+  int next_frame=1;
     void Start()
     {
         // Forces a 1.5 (3:2) aspect, so the fixed local coordinates used throughout are framed the
@@ -146,7 +146,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       // A looping ScaleTo toward 0.9 makes bamboo1 pulse to mark it as the one to drag.
       iTween.ScaleTo(bamboo1, iTween.Hash("x", 0.9f, "y", 0.9f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
       // The tyres have spun with looping RotateBy since cutbamboo. They stay still while bamboo is
-      // loaded, and start spins them again.
+      // loaded, and cart_leave spins them again.
       iTween.Stop(tyre1);
       iTween.Stop(tyre2);
       bamboo1.AddComponent<Drag>();
@@ -167,7 +167,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       iTween.ScaleTo(bamboo2, iTween.Hash("x", 0.9f, "y", 0.9f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
       bamboo2.AddComponent<Drag>();
       bamboo2.GetComponent<BoxCollider>().enabled=true;
-      i=1;
+      placed_bamboos=1;
     }
     public void setbamboo2()
     {
@@ -178,7 +178,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       iTween.ScaleTo(bamboo3, iTween.Hash("x", 0.9f, "y", 0.9f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
       bamboo3.AddComponent<Drag>();
       bamboo3.GetComponent<BoxCollider>().enabled=true;
-      i=2;
+      placed_bamboos=2;
     }
      public void setbamboo3()
     {
@@ -189,7 +189,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       iTween.ScaleTo(bamboo4, iTween.Hash("x", 0.9f, "y", 0.9f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
       bamboo4.AddComponent<Drag>();
       bamboo4.GetComponent<BoxCollider>().enabled=true;
-      i=3;
+      placed_bamboos=3;
     }
     public void setbamboo4()
     {
@@ -200,7 +200,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       iTween.ScaleTo(bamboo5, iTween.Hash("x", 0.9f, "y", 0.9f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
       bamboo5.AddComponent<Drag>();
       bamboo5.GetComponent<BoxCollider>().enabled=true;
-      i=4;
+      placed_bamboos=4;
     }
     public void setbamboo5()
     {
@@ -211,7 +211,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       iTween.ScaleTo(bamboo6, iTween.Hash("x", 0.9f, "y", 0.9f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
       bamboo6.AddComponent<Drag>();
       bamboo6.GetComponent<BoxCollider>().enabled=true;
-      i=5;
+      placed_bamboos=5;
     }
     public void setbamboo6()
     {
@@ -219,22 +219,24 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
         iTween.MoveTo(bamboo6, iTween.Hash("x", 1.46, "y", -0.17,"time", 1, "easetype", iTween.EaseType.linear));
       GameObject.Find("pick").GetComponent<AudioSource>().Play();
       bamboo6.GetComponent<BoxCollider>().enabled=false;
-      // The bamboos must become children of the cart before start moves it, or the loaded bamboos
-      // stay behind.
+      // The bamboos must become children of the cart before cart_leave moves it, or the loaded
+      // bamboos stay behind.
       bamboo1.transform.parent = character.transform;
       bamboo2.transform.parent = character.transform;
       bamboo3.transform.parent = character.transform;
       bamboo4.transform.parent = character.transform;
       bamboo5.transform.parent = character.transform;
       bamboo6.transform.parent = character.transform;
-      i=6;
-      // The coroutine is started by name, so renaming start silently keeps the cart from leaving.
-      StartCoroutine("start");
+      placed_bamboos=6;
+      // The coroutine is started by name, so renaming cart_leave silently keeps the cart from
+      // leaving.
+      StartCoroutine("cart_leave");
     }
-    IEnumerator start()
+    IEnumerator cart_leave()
     {
-      // i reaches 6 only in setbamboo6, so this body runs only after all six bamboos are placed.
-      if(i==6)
+      // placed_bamboos reaches 6 only in setbamboo6, so this body runs only after all six bamboos
+      // are placed.
+      if(placed_bamboos==6)
       {
       GameObject.Find("CompltPartical").GetComponent<ParticleSystem>().Play();
       yield return new WaitForSeconds(0.5f);
@@ -548,8 +550,8 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
        1, "islocal", true, "easetype", iTween.EaseType.linear));
     }
     /// <summary>
-    /// Each call shakes and animates the saw for 2 s, and the func picked by j reveals the matching
-    /// frame.
+    /// Each call shakes and animates the saw for 2 s, and the cut_frame coroutine picked by
+    /// next_frame reveals the matching frame.
     /// </summary>
     public void saw_visible()
     {
@@ -557,23 +559,23 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
       GameObject.Find("saw1").GetComponent<AudioSource>().Play();
       GameObject.Find("frame_p").GetComponent<ParticleSystem>().Play();
       saw.GetComponent<Animator>().enabled = true;
-      // j changes only at the end of each func. In func1 that is 2 + 2.2 + 2.5 = 6.7 s in, and
-      // until then a call here picks the same func.
-      if (j == 1)
-        StartCoroutine("func1");
-      if (j == 2)
-        StartCoroutine("func2");
-      if (j == 3)
-        StartCoroutine("func3");
-      if (j == 4)
-        StartCoroutine("func4");
+      // next_frame changes only at the end of each cut_frame coroutine. In cut_frame1 that is
+      // 2 + 2.2 + 2.5 = 6.7 s in, and until then a call here picks the same coroutine.
+      if (next_frame == 1)
+        StartCoroutine("cut_frame1");
+      if (next_frame == 2)
+        StartCoroutine("cut_frame2");
+      if (next_frame == 3)
+        StartCoroutine("cut_frame3");
+      if (next_frame == 4)
+        StartCoroutine("cut_frame4");
 
     }
     /// <summary>
     /// After the 2 s cut, the dots give way to frame1, the saw slides aside and the pencil comes
     /// back.
     /// </summary>
-    IEnumerator func1()
+    IEnumerator cut_frame1()
     {
       
         yield return new WaitForSeconds(2f);
@@ -591,16 +593,16 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2.5f);
         pencile.SetActive(true);
         iTween.ScaleTo(saw, iTween.Hash("x", 1f, "y", 1f, "time", 1.0, "easetype", iTween.EaseType.linear));
-        j = 2;
+        next_frame = 2;
         // hand3 is looked up by name here, so it must be active at this point.
         GameObject.Find("hand3").transform.localPosition = new Vector3(-1.03f, 0.63f, 0);
 
     }
-    IEnumerator func2()
+    IEnumerator cut_frame2()
     {
       
-        // Waits 4 s instead of 2, so frame2 appears later than the others and j moves on at 4 +
-        // 2.2 + 2.5 = 8.7 s.
+        // Waits 4 s instead of 2, so frame2 appears later than the others and next_frame moves on
+        // at 4 + 2.2 + 2.5 = 8.7 s.
         yield return new WaitForSeconds(4f);
         saw.GetComponent<Animator>().enabled=false;
         dots2.SetActive(false);
@@ -616,10 +618,10 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2.5f);
         pencile.SetActive(true);
         iTween.ScaleTo(saw, iTween.Hash("x", 1f, "y", 1f, "time", 1.0, "easetype", iTween.EaseType.linear));
-        j = 3;
+        next_frame = 3;
         GameObject.Find("hand3").transform.localPosition = new Vector3(-1.03f, 0.63f, 0);
     }
-    IEnumerator func3()
+    IEnumerator cut_frame3()
     {
       
         yield return new WaitForSeconds(2f);
@@ -637,9 +639,9 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(2.5f);
         pencile.SetActive(true);
         iTween.ScaleTo(saw, iTween.Hash("x", 1f, "y", 1f, "time", 1.0, "easetype", iTween.EaseType.linear));
-        j = 4;
+        next_frame = 4;
     }
-     IEnumerator func4()
+     IEnumerator cut_frame4()
     {
       
         yield return new WaitForSeconds(2f);
@@ -656,7 +658,7 @@ GameObject.Find("cut_bamboos").GetComponent<AudioSource>().Play();
         nextscenebtn.SetActive(true);
         // No branch in saw_visible matches 5, so later calls there only shake the saw, play the
         // sound and particles, and re-enable its Animator.
-        j = 5;
+        next_frame = 5;
     }
 
     public void nextscene()
