@@ -3,18 +3,17 @@ using System.Collections;
 
 /// <summary>
 /// Scene controller for the tree-cutting sequence. Each cut_tree* handler disables the cutter's
-/// collider, plays the cut, clears the GameManager flag that unlocks the next cut, and sets i to
-/// the cut just done (1 to 10). The load_log* handlers then run the five logs onto the tractor in
-/// order.
+/// collider, plays the cut, clears the GameManager flag that unlocks the next cut, and sets
+/// last_cut to the cut just done (1 to 10). The load_log* handlers then run the five logs onto the
+/// tractor in order.
 /// </summary>
 public class cutting : MonoBehaviour {
 	public GameObject cutter,btn,btn1,btn2,back,bug1,bug2,bug3,bug4,bug5,bug6,tractor,character,rope1,knot1,rope,knot,rope2,knot2,rope3,knot3,rope4,knot4,
 	tyre1,tyre2,move_char1,move,move1,move2,hand1,hand2;
 	/// <summary>
-	/// i records the last completed cut; dragcutter reads it to choose the cutter's sorting order.
-	/// j is never read in this file.
+	/// The last completed cut; dragcutter reads it to choose the cutter's sorting order.
 	/// </summary>
-	int i,j;
+	int last_cut;
 	void Start(){
 		// Fixes the camera at 1.5 width-to-height (3:2) so the hard-coded local x positions of
 		// trees, logs, character and tractor line up on every screen.
@@ -83,12 +82,12 @@ public class cutting : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Moves the cutter to the second tree at x 6.14. After cuts 5 to 7 (i 5, 6 or 7) it draws at
-	/// order 6. After cut 4 it draws at order 4, behind the character, who is roping logs there at
-	/// the same time.
+	/// Moves the cutter to the second tree at x 6.14. After cuts 5 to 7 (last_cut 5, 6 or 7) it
+	/// draws at order 6. After cut 4 it draws at order 4, behind the character, who is roping logs
+	/// there at the same time.
 	/// </summary>
 	IEnumerator dragcutter(){
-		if(i==5 || i==6 ||i==7){
+		if(last_cut==5 || last_cut==6 ||last_cut==7){
 			iTween.ScaleTo(cutter, iTween.Hash("x",1.3f,"y",1.3f, "time", 1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 			cutter.GetComponent<SpriteRenderer> ().sortingOrder=6;
 		}else{
@@ -189,7 +188,7 @@ public class cutting : MonoBehaviour {
 				GameManager.Instance.movesscene_again=false;
 				btn1.SetActive(false);
 				// Sets up the pulse on btn1 after it is hidden, so the loop is already running
-				// when delay1 shows it again.
+				// when rope_logs_again shows it again.
 				iTween.ScaleTo(btn1 , iTween.Hash("x",1.3f,"y",1.3f, "time", 1f,"easetype", iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 			}
 			
@@ -211,7 +210,7 @@ public class cutting : MonoBehaviour {
 		// Clearing tree1b opens the next cut. The 2b and 4b handlers also clear the following
 		// tree's flag.
 		GameManager.Instance.tree1b = false;
-		i = 1;
+		last_cut = 1;
 		
 	}
 	public void cut_tree1b(){
@@ -220,7 +219,7 @@ public class cutting : MonoBehaviour {
 		cutter.GetComponent<BoxCollider>().enabled=false;
 		iTween.MoveTo(cutter, iTween.Hash("y", -1.05f,"time",3f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("log"), iTween.Hash("z",-88f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
-		i=2;
+		last_cut=2;
 		// Order 10 keeps the falling log in front of the tree and the cutter.
 		GameObject.Find("log").GetComponent<SpriteRenderer>().sortingOrder = 10;
 		iTween.MoveTo(GameObject.Find("log"), iTween.Hash("x",-1.59f,"y",-2.32f,"islocal",true, "time",1f,"delay",4.2f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","cutterMoveBack","OnCompleteTarget",gameObject));
@@ -231,7 +230,7 @@ public class cutting : MonoBehaviour {
 	/// ropes log, walks to x 5.21, then ropes log2. Each log is parented to the character so that
 	/// it follows when the character walks.
 	/// </summary>
-	IEnumerator delay(){
+	IEnumerator rope_logs(){
 
 		yield return new WaitForSeconds(2f);
 		character.GetComponent<Animator>().enabled=false;
@@ -257,7 +256,7 @@ public class cutting : MonoBehaviour {
 	/// Same sequence for log3 and log4 after cut_tree4b. Sorting order 12 draws the cutter in front
 	/// of the roped logs.
 	/// </summary>
-	IEnumerator delay1(){
+	IEnumerator rope_logs_again(){
 		
 		yield return new WaitForSeconds(2f);
 		character.GetComponent<Animator>().enabled=false;
@@ -286,7 +285,7 @@ public class cutting : MonoBehaviour {
 		iTween.RotateTo(GameObject.Find("upper2"), iTween.Hash("z",52f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
 		iTween.MoveTo(GameObject.Find("upper2"), iTween.Hash("x",-2.39f,"y",-1.24f,"islocal",true ,"time",1f,"delay",4.2f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","cutterMoveBack","OnCompleteTarget",gameObject));
 		GameManager.Instance.tree2b = false;
-		i=3;
+		last_cut=3;
 	
 	}
 	public void cut_tree2b(){
@@ -295,13 +294,13 @@ public class cutting : MonoBehaviour {
 		cutter.GetComponent<BoxCollider>().enabled=false;
 			iTween.MoveTo(cutter, iTween.Hash("y", -1.02f,"time",3f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("log2"), iTween.Hash("z",-88f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
-		i=4;
+		last_cut=4;
 		GameManager.Instance.tree3a=false;
 		// Here log2 falls after only 3.5 s, which is before the 4.1 s when its rotation ends (3.1
 		// + 1).
 		iTween.MoveTo(GameObject.Find("log2"), iTween.Hash("x",-2.14f,"y",-2.27f,"islocal",true, "time",1f,"delay",3.5f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","dragcutter","OnCompleteTarget",gameObject));
 		iTween.MoveTo(character, iTween.Hash("x",2.27f,"y",-1.31f,"islocal",true ,"time",1.5f,"easetype", iTween.EaseType.linear));
-		StartCoroutine("delay");
+		StartCoroutine("rope_logs");
 	}
 	public void cut_tree3a(){
 		iTween.ScaleTo(cutter, iTween.Hash("x",1f,"y",1f, "time", 1f,"easetype", iTween.EaseType.linear));
@@ -310,7 +309,7 @@ public class cutting : MonoBehaviour {
 		iTween.MoveTo(cutter, iTween.Hash("y", 1.25f,"time",3f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("upper3"), iTween.Hash("z",52f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
 		GameManager.Instance.tree3b = false;
-		i=5;
+		last_cut=5;
 		iTween.MoveTo(GameObject.Find("upper3"), iTween.Hash("x",-2.5f,"y",-1.01f,"islocal",true ,"time",1f,"delay",4.2f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","dragcutter","OnCompleteTarget",gameObject));
 	
 	}
@@ -321,7 +320,7 @@ public class cutting : MonoBehaviour {
 		cutter.GetComponent<BoxCollider>().enabled=false;
 		iTween.MoveTo(cutter, iTween.Hash("y", -1.03f,"time",3f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("log3"), iTween.Hash("z",-88f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
-		i=6;
+		last_cut=6;
 		GameManager.Instance.tree4a = false;
 		iTween.MoveTo(GameObject.Find("log3"), iTween.Hash("x",-1.88f,"y",-2.32f,"islocal",true, "time",1f,"delay",4.2f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","dragcutter","OnCompleteTarget",gameObject));
 	}
@@ -334,7 +333,7 @@ public class cutting : MonoBehaviour {
 		GameManager.Instance.tree4b = false;
 	
 		iTween.MoveTo(GameObject.Find("upper4"), iTween.Hash("x",-2.5f,"y",-0.77f,"islocal",true ,"time",1f,"delay",4.2f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","dragcutter","OnCompleteTarget",gameObject));
-		i=7;
+		last_cut=7;
 	
 	}
 //	log4
@@ -344,12 +343,12 @@ public class cutting : MonoBehaviour {
 		cutter.GetComponent<BoxCollider>().enabled=false;
 		iTween.MoveTo(cutter, iTween.Hash("y", -1.03f,"time",3f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("log4"), iTween.Hash("z",-88f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
-		i=8;
+		last_cut=8;
 		iTween.MoveTo(GameObject.Find("log4"), iTween.Hash("x",-2.47f,"y",-2.3f,"islocal",true, "time",1f,"delay",3.5f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","dragcutteragain","OnCompleteTarget",gameObject));
 		GameManager.Instance.tree5a = false;
 		character.GetComponent<Animator>().enabled=true;
 		iTween.MoveTo(character, iTween.Hash("x",10.4f,"y",-1.31f,"islocal",true ,"time",1f,"easetype", iTween.EaseType.linear));
-		StartCoroutine("delay1");
+		StartCoroutine("rope_logs_again");
 
 	}
 	/// <summary>
@@ -362,7 +361,7 @@ public class cutting : MonoBehaviour {
 		cutter.GetComponent<BoxCollider>().enabled=false;
 		iTween.MoveTo(cutter, iTween.Hash("y", 1.25f,"time",4f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("upper5"), iTween.Hash("z",52f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
-		i=9;
+		last_cut=9;
 		GameManager.Instance.tree5b = false;
 		iTween.MoveTo(GameObject.Find("upper5"), iTween.Hash("x",-3.46f,"y",-1.43f,"islocal",true ,"time",1f,"delay",3.2f,"easetype", iTween.EaseType.easeOutBack,"oncomplete","dragcutteragain","OnCompleteTarget",gameObject));
 	
@@ -372,7 +371,7 @@ public class cutting : MonoBehaviour {
 		cutter.GetComponent<BoxCollider>().enabled=false;
 		iTween.MoveTo(cutter, iTween.Hash("y", -1.03f,"time",3f ,"islocal",true,"easetype", iTween.EaseType.linear));
 		iTween.RotateTo(GameObject.Find("log5"), iTween.Hash("z",-88f,"time",1f, "delay",3.1f,"easetype", iTween.EaseType.linear));
-		i=10;
+		last_cut=10;
 		iTween.MoveTo(GameObject.Find("log5"), iTween.Hash("x",-2.75f,"y",-2.48f,"islocal",true, "time",1f,"delay",4.2f,"easetype", iTween.EaseType.easeOutBack));
 	
 		// Cut 5b has no completion callback. The rest of the scene is driven by this timed

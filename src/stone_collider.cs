@@ -5,7 +5,6 @@ public class stone_collider : MonoBehaviour {
 
 	public GameObject tool;
 	public GameObject b1;
-	int i=0;
 	// Use this for initialization
 	void Start () {
 	
