@@ -30,7 +30,7 @@ public class cut_logs : MonoBehaviour
     {
         // Forces a 1.5 (3:2) aspect, so the fixed local coordinates used throughout are framed the
         // same way whatever the screen's own shape.
-        UnityEngine.Camera.main.aspect = 1.5f;
+        Camera.main.aspect = 1.5f;
        // This scale pulse ping-pongs toward 1 and runs alongside the MoveTo below, since scale and
        // move tweens do not replace each other.
        iTween.ScaleTo(cutter, iTween.Hash("x", 1.0f, "y", 1.0f, "time", 1.0, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
