@@ -13,19 +13,7 @@ public class TruckRideTests : SceneTest
 		Make("p1", 0, 0, typeof(ParticleSystem));
 		Make("play_button", 0, 0, typeof(AudioSource));
 		Make("truck_sound", 0, 0, typeof(AudioSource));
-		truck = Make("truck").AddComponent<truck_movement>();
-		truck.fan = Make("fan");
-		truck.tyre1 = Make("tyre1");
-		truck.tyre2 = Make("tyre2");
-		truck.tyre3 = Make("tyre3");
-		truck.tyre4 = Make("tyre4");
-		truck.water = Make("water");
-		truck.flower1 = Make("flower1");
-		truck.flower2 = Make("flower2");
-		truck.flower3 = Make("flower3");
-		truck.flower4 = Make("flower4");
-		truck.btn = Make("btn");
-		truck.nextbtn = Make("nextbtn");
+		truck = Wire(Make("truck").AddComponent<truck_movement>());
 		truck.nextbtn.SetActive(false);
 		Host.Frame();
 	}
